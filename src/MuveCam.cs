@@ -42,11 +42,11 @@ public class MuveCam : MonoBehaviour {
 
 	// Use this for initialization
 	public virtual void  Start () {
-		// Start from the current orientation so the first frame doesn't snap; Euler x is pitch and
-		// y is yaw.
+		// Start from the current orientation so the first frame doesn't snap; Euler x is pitch, read
+		// as 0..360 so over 180 looks up, and y is yaw.
 		Vector3 angles = this.transform.eulerAngles;
 		x = angles.y;
-		y = angles.x;
+		y = angles.x > 180 ? angles.x - 360 : angles.x;
 	}
 	
 	/// <summary>
@@ -72,7 +72,7 @@ public class MuveCam : MonoBehaviour {
 				y -= Input.GetAxis("Mouse Y") * ySpeed;
 			
 				// limit the up and down axis climb
-				y = ClampAngle(y);	
+				y = System.Math.Clamp(ClampAngle(y), -90f, 90f);	
 				
 				// Limits rotation for some reason, relic from other script.
 				x = ClampAngle(x);

@@ -28,6 +28,8 @@ public class MuveCamTests {
 		MuveCam cam = Started();
 		Frame(cam, "1", 18, -6, 0);
 		Near(-433.01f, 250, 0, cam.transform.position);
+		Frame(cam, "1", 0, -20, 0);
+		Near(0, 500, 0, cam.transform.position);
 	}
 
 	[Fact]
@@ -52,10 +54,10 @@ public class MuveCamTests {
 	[Fact]
 	public void StartKeepsTheOrientation () {
 		MuveCam cam = new MuveCam { target = new Transform() };
-		cam.transform.rotation = Quaternion.Euler(30, 45, 0);
+		cam.transform.rotation = Quaternion.Euler(330, 45, 0);
 		cam.Start();
-		Frame(cam, "-", 0, 0, 0);
-		Assert.Equal(new Vector3(30, 45, 0), cam.transform.eulerAngles);
+		Frame(cam, "1", 0, 0, 0);
+		Assert.Equal(new Vector3(-30, 45, 0), cam.transform.eulerAngles);
 	}
 
 	[Fact]
