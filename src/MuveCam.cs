@@ -57,7 +57,7 @@ public class MuveCam : MonoBehaviour {
 		// only want to do things if there's a target
 		if (target) {
 			// get the distance from the target change in distance on scroll wheel
-			distance += -(Input.GetAxis("Mouse ScrollWheel") * ScrollSpeed);
+			distance -= Input.GetAxis("Mouse ScrollWheel") * ScrollSpeed;
 			
 			// make sure distance does not go below 0
 			if (!(distance >= 0)) {
