@@ -102,10 +102,10 @@ public class MuveCam : MonoBehaviour {
 	public static float ClampAngle (float angle) {
 		// Wraps by a single turn, so -370 becomes -10 and 370 becomes 10; a value more than one
 		// turn out of range stays out of range, and NaN passes through unchanged.
-		if (!(angle >= -360)) {
+		if (angle < -360) {
 			angle += 360;
 		}
-		if (!(angle <= 360)) {
+		if (angle > 360) {
 			angle -= 360;
 		}
 		return angle;
